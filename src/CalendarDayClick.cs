@@ -156,9 +156,8 @@ public class CalendarDayClick : MonoBehaviour {
 			// Convert.ToInt32 throws if the label holds text that is not a number.
 			curDay = Convert.ToInt32(curLabel.text);
 			
-			// This month value is one less than DateTime.Month, so it differs from the month used
-			// in Start for the same date. The keys produced by makeKey therefore differ too.
-			curMonth = CalendarMain2.curDisplay.Month - 1;
+			// curDisplay is the first day of the month after the one shown, December's included.
+			curMonth = CalendarMain2.curDisplay.AddMonths(-1).Month;
 			curYear = CalendarMain2.iYear;
 			
 			curKey = makeKey(curYear, curMonth, curDay);

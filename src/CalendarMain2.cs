@@ -123,7 +123,9 @@ public class CalendarMain2 : MonoBehaviour
     DayLabels[40] = GameObject.Find("Sat6").GetComponent<UILabel>();
     DayLabels[41] = GameObject.Find("Sun6").GetComponent<UILabel>();
 
-		// yearCounter is static and survives scene reloads, so the year keeps any earlier paging.
+		// Each load starts the counters on today's month, as CreateMonths does iMonth and l_month.
+		monthCounter = DateTime.Now.Month - 1;
+		yearCounter = 0;
 		iYear = DateTime.Now.Year + yearCounter;
 		
 		clearLabels();

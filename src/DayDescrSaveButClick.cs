@@ -149,8 +149,6 @@ public class DayDescrSaveButClick : MonoBehaviour
 				li2.color = Color.gray;
 				li1.color = Color.gray;
 
-				// Rows with no level leave sympKey[i] unchanged, so a value from the previous day
-				// can be saved again.
 				SympIconButClick.sympKey[i] = key1;
 			}
 			else
@@ -162,6 +160,8 @@ public class DayDescrSaveButClick : MonoBehaviour
 				li3.color = Color.gray;
 				li2.color = Color.gray;
 				li1.color = Color.gray;
+
+				SympIconButClick.sympKey[i] = 0;
 			}
 		}
 	}
