@@ -48,4 +48,21 @@ public abstract class SceneTest
 	{
 		return GameObject.Find(name).transform.localPosition;
 	}
+
+	/// <summary>
+	/// The calendar cell "row_column" of a date, the month's first day in its weekday's column.
+	/// </summary>
+	protected static string Cell(DateTime date)
+	{
+		int index = ((int)new DateTime(date.Year, date.Month, 1).DayOfWeek + 6) % 7 + date.Day - 1;
+		return (index / 7 + 1) + "_" + (index % 7 + 1);
+	}
+
+	/// <summary>
+	/// The day, or the next where a tap on the day would be skipped as the one chosen last.
+	/// </summary>
+	protected static int Tappable(int day)
+	{
+		return day == CalendarDayClick.curDay ? day + 1 : day;
+	}
 }
