@@ -51,6 +51,7 @@ public class DayDescrRootScript : MonoBehaviour
 
 		GameObject.Find("TempDLabel").GetComponent<UILabel>().text = Words.body_temperature + ":";
 		GameObject.Find("WeightDLabel").GetComponent<UILabel>().text = Words.weight_kg;
+		CalendarDayClick.Months = Words.Months2;
 	}
 	
 	void Start () 

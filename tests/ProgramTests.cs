@@ -42,12 +42,14 @@ public class ProgramTests
 	[InlineData("it_IT.UTF-8", "FOR WOMEN ONLY")]
 	public void TheSystemLanguageGivesTheCaptions(string lang, string caption)
 	{
-		string output = Play(lang, Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".json"));
+		string output = Play(lang, Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".json"), "click NotesBut");
 		Assert.Contains("LabelTOP text \"" + caption + "\"", output);
 		if (lang.StartsWith("ru"))
 		{
 			string[] genitive = "Января Февраля Марта Апреля Мая Июня Июля Августа Сентября Октября Ноября Декабря".Split(' ');
-			Assert.Contains(" " + DateTime.Now.Day + " " + genitive[DateTime.Now.Month - 1] + " ", output);
+			string date = DateTime.Now.Day + " " + genitive[DateTime.Now.Month - 1] + " " + DateTime.Now.Year;
+			Assert.Contains("PanelMidDate text \"Сегодня: " + date + ", ", output);
+			Assert.Contains("DateLabel text \"" + date + "\"", output);
 		}
 	}
 
