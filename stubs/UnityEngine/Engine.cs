@@ -176,7 +176,7 @@ namespace UnityEngine
 		static int frameCount;
 
 		public static readonly HashSet<KeyCode> keysHeld = new HashSet<KeyCode>();
-		public static double time;
+		static double time;
 		public static bool quitRequested;
 		public static string loadedLevel;
 		public static int levelsLoaded;
@@ -262,8 +262,6 @@ namespace UnityEngine
 		/// </summary>
 		internal static void Call(Component component, string methodName, object value)
 		{
-			if (component.gameObject.destroyed)
-				return;
 			KeyValuePair<Type, string> key = new KeyValuePair<Type, string>(component.GetType(), methodName);
 			MethodInfo method;
 			if (!methods.TryGetValue(key, out method))

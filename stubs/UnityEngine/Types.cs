@@ -9,13 +9,11 @@ namespace UnityEngine
 	{
 		public float x;
 		public float y;
-		public float z;
 
 		public Vector3(float x, float y)
 		{
 			this.x = x;
 			this.y = y;
-			z = 0;
 		}
 	}
 
