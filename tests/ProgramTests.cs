@@ -42,7 +42,9 @@ public class ProgramTests
 	[InlineData("it_IT.UTF-8", "FOR WOMEN ONLY")]
 	public void TheSystemLanguageGivesTheCaptions(string lang, string caption)
 	{
-		string output = Play(lang, Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".json"), "click NotesBut");
+		string prefs = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".json");
+		string output = Play(lang, prefs, "click NotesBut");
+		File.Delete(prefs);
 		Assert.Contains("LabelTOP text \"" + caption + "\"", output);
 		if (lang.StartsWith("ru"))
 		{
@@ -57,11 +59,11 @@ public class ProgramTests
 	public void NotesAndMarkersAreThereWhenTheProgramStartsAgain()
 	{
 		string prefs = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".json");
-		DateTime first = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
-		string cell = (((int)first.DayOfWeek + 6) % 7 + 1).ToString();
-		Play("en_US.UTF-8", prefs, "click CalendarBut", "hold 1_" + cell, "type Comment kept", "click SaveNoteBut");
-		string output = Play("en_US.UTF-8", prefs, "click CalendarBut", "hold 1_" + cell);
-		Assert.Contains("Note1_" + cell + " depth 30", output);
+		string cell = SceneTest.Cell(new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1));
+		Play("en_US.UTF-8", prefs, "click CalendarBut", "hold " + cell, "type Comment kept", "click SaveNoteBut");
+		string output = Play("en_US.UTF-8", prefs, "click CalendarBut", "hold " + cell);
+		File.Delete(prefs);
+		Assert.Contains("Note" + cell + " depth 30", output);
 		Assert.Contains("l_comment text \"kept\"", output);
 	}
 }

@@ -52,7 +52,7 @@ public abstract class SceneTest
 	/// <summary>
 	/// The calendar cell "row_column" of a date, the month's first day in its weekday's column.
 	/// </summary>
-	protected static string Cell(DateTime date)
+	public static string Cell(DateTime date)
 	{
 		int index = ((int)new DateTime(date.Year, date.Month, 1).DayOfWeek + 6) % 7 + date.Day - 1;
 		return (index / 7 + 1) + "_" + (index % 7 + 1);
