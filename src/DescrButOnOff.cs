@@ -10,6 +10,7 @@ public class DescrButOnOff : MonoBehaviour {
 		descrBut = GameObject.Find("DescrBut");
 		// Starts hidden at x=360; the toggle slides between 163 (shown) and 360.
 		descrBut.transform.localPosition = new Vector3(360, -163);
+		on = false;
 	}
 	
 	void Update () {

@@ -102,6 +102,8 @@ public class CalendarTests : SceneTest
 		Assert.Equal(163, Position("DescrBut").x);
 		Do("click DescrOnOffBut");
 		Assert.Equal(360, Position("DescrBut").x);
+		Do("click DescrOnOffBut", "click BackBut", "click CalendarBut", "click DescrOnOffBut");
+		Assert.Equal(163, Position("DescrBut").x);
 
 		DateTime a = new DateTime(Today.Year, Today.Month, Tappable(10));
 		Do("click " + Cell(a), "click DescrOnOffBut", "click DescrBut");
