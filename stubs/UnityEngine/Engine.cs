@@ -196,7 +196,8 @@ namespace UnityEngine
 		{
 			frameCount++;
 			time += deltaTime;
-			foreach (Component component in Components())
+			List<Component> components = Components();
+			foreach (Component component in components)
 				Call(component, "Update", null);
 			foreach (Routine routine in routines.ToArray())
 				if (routine.frame < frameCount && time >= routine.resumeAt - 0.0001)
@@ -205,7 +206,7 @@ namespace UnityEngine
 					if (!routine.owner.gameObject.destroyed)
 						Resume(routine);
 				}
-			foreach (Component component in Components())
+			foreach (Component component in components)
 				if (component is Animation animation)
 					animation.Advance(deltaTime);
 			if (frameEnded != null)
