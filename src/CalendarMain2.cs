@@ -554,9 +554,8 @@ iYear = DateTime.Now.Year + yearCounter;
 		
 		// Get array of Notes
 		string[] arrNotesExisting = PlayerPrefsX.GetStringArray("Notes");
-		// Assumes the date exists; with an empty store the length comes out as -2 and the
-		// allocation throws.
-		string[] arrNotes = new string[arrNotesExisting.Length - 2];
+		// Two shorter only when the date is stored, so a day without a note keeps every entry.
+		string[] arrNotes = new string[arrNotesExisting.Length - (Array.IndexOf(arrNotesExisting, date) < 0 ? 0 : 2)];
 		
 		int i = 0;
 		bool next = false;

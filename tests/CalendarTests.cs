@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using UnityEngine;
 using Xunit;
 
@@ -92,6 +93,17 @@ public class CalendarTests : SceneTest
 		Do("hold " + Cell(a), "click DeleteNoteBut");
 		Assert.Equal(new[] { b.Day + " " + Month(b), "second" }, Notes());
 		Assert.Equal(new[] { -1, 30 }, new[] { Sprite("Note" + Cell(a)).depth, Sprite("Note" + Cell(b)).depth });
+
+		// Deleting on a day without a note, and with no notes at all, keeps the rest and throws nothing.
+		TextWriter error = Console.Error;
+		StringWriter log = new StringWriter();
+		Console.SetError(log);
+		Do("click DeleteNoteBut");
+		Assert.Equal(new[] { b.Day + " " + Month(b), "second" }, Notes());
+		Do("hold " + Cell(b), "click DeleteNoteBut", "click DeleteNoteBut");
+		Console.SetError(error);
+		Assert.Empty(Notes());
+		Assert.DoesNotContain("Exception", log.ToString());
 	}
 
 	[Fact]
