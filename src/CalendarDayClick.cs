@@ -101,16 +101,14 @@ public class CalendarDayClick : MonoBehaviour {
 				// Notes is read as a flat array of pairs: a date string followed by its note text.
 				string[] Notes = PlayerPrefsX.GetStringArray("Notes");
 				bool isExisted = false;
-				for (int i = 0; i < Notes.Length; i++)
+				for (int i = 0; i < Notes.Length; i += 2)
 				{
 					// The key is the day text followed by the l_month label text, for example "5
-					// March 2024". If the same date appears more than once, the last matching pair
-					// wins.
+					// March 2024", at an even index. If the same date appears more than once, the
+					// last matching pair wins.
 					if (Notes[i] == fullDate)
 					{
 						isExisted = true;
-						// If a date matches the last element of the array, there is no note after
-						// it, and i+1 falls outside the array.
 						GameObject.Find("Comment").GetComponent<UIInput>().value = Notes[i+1];
 						GameObject.Find("l_comment").GetComponent<UILabel>().text = Notes[i+1];
 					}
@@ -166,7 +164,7 @@ public class CalendarDayClick : MonoBehaviour {
 			//read from comments array
 			string[] Notes = PlayerPrefsX.GetStringArray("Notes");
 			bool isExisted = false;
-			for (int i = 0; i < Notes.Length; i++)
+			for (int i = 0; i < Notes.Length; i += 2)
 			{
 					if (Notes[i] == fullDate)
 					{

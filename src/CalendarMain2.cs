@@ -457,10 +457,9 @@ iYear = DateTime.Now.Year + yearCounter;
 		bool exist = false;
 
 		// Check exist of current note date in array of Notes from LocalStorage
-		for(int i = 0; i < arrNotes.Length; i++)
+		for(int i = 0; i < arrNotes.Length; i += 2)
 		{
-			// No break, so the last match wins; dates and comments share one array, so a comment
-			// equal to a date also matches.
+			// No break, so the last match wins; only the dates, at the even indices, are compared.
 			if(arrNotes[i] == date)
 			{
 				index = i;

@@ -37,7 +37,8 @@ public class show_note : MonoBehaviour
 		string[] Notes = PlayerPrefsX.GetStringArray("Notes");
 		bool find = false;
 		
-		for (int i=0; i<Notes.Length; i++) 
+		// Keys sit at the even indices, so a note with the text of a key is never taken for one.
+		for (int i=0; i<Notes.Length; i+=2) 
 		{
 			// There is no break, so with a duplicate key the later note wins.
 			if (Notes[i]==noteNameHelp)
