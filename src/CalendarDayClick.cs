@@ -130,13 +130,12 @@ public class CalendarDayClick : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// A short tap selects the cell. Blank cells are skipped, and so is any cell whose text equals
-	/// curDay. That means the day selected last, or today's day number before anything has been
-	/// selected, in whichever month is shown.
+	/// A short tap selects the cell. Blank cells are skipped, and so is the cell of the date selected
+	/// last, or of today before anything has been selected.
 	/// </summary>
 	void OnClick() {
 		
-		if (GetComponentInChildren<UILabel>().text != string.Empty && GetComponentInChildren<UILabel>().text != curDay.ToString())
+		if (GetComponentInChildren<UILabel>().text != string.Empty && makeKey(CalendarMain2.iYear, CalendarMain2.curDisplay.AddMonths(-1).Month, Convert.ToInt32(GetComponentInChildren<UILabel>().text)) != makeKey(curYear, curMonth, curDay))
 		{
 			cleanColor();
 			

@@ -74,6 +74,10 @@ public class CalendarTests : SceneTest
 		Do("click ShowNoteBut");
 		Assert.Equal(0, Position("NotePanel").x);
 		Assert.Equal(new[] { a.Day + " " + Month(a), "first" }, new[] { Text("l_date"), Text("l_comment") });
+
+		DateTime next = a.AddMonths(1);
+		Do("click ShowCalendarBut", "click RightBut", "click " + Cell(next));
+		Assert.Equal(next.Day + " " + Month(next), Text("l_date"));
 	}
 
 	[Fact]
