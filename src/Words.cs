@@ -161,7 +161,7 @@ public class Words : MonoBehaviour {
 	/// </summary>
 	public static void SetLocal(SystemLanguage language)
 	{
-        if (language == SystemLanguage.Chinese)
+        if (language == SystemLanguage.Chinese || language == SystemLanguage.ChineseSimplified || language == SystemLanguage.ChineseTraditional)
         {
             CultureInfo ci = new CultureInfo("zh-CN");
             // DayNames is indexed Sunday = 0 to Saturday = 6, which matches the integer value of

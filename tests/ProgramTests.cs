@@ -37,6 +37,7 @@ public class ProgramTests
 	[InlineData("de_DE.UTF-8", "NUR FÜR FRAUEN")]
 	[InlineData("fr_FR.UTF-8", "POUR LES FEMMES SEULEMENT")]
 	[InlineData("zh_CN.UTF-8", "只适合妇女")]
+	[InlineData("zh_TW.UTF-8", "只适合妇女")]
 	[InlineData("ko_KR.UTF-8", "여성 전용")]
 	[InlineData("ja_JP.UTF-8", "女性向けだけ")]
 	[InlineData("it_IT.UTF-8", "FOR WOMEN ONLY")]

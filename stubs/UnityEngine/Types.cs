@@ -77,7 +77,7 @@ namespace UnityEngine
 
 	public enum SystemLanguage
 	{
-		Chinese, English, French, German, Japanese, Korean, Russian
+		Chinese, ChineseSimplified, ChineseTraditional, English, French, German, Japanese, Korean, Russian
 	}
 
 	public static class Input
@@ -92,7 +92,8 @@ namespace UnityEngine
 	{
 		/// <summary>
 		/// From the current UI culture (LANG on this machine); English for any language without
-		/// its own value here.
+		/// its own value here. Chinese comes as its simplified or traditional variant, as the
+		/// platforms report it.
 		/// </summary>
 		public static SystemLanguage systemLanguage
 		{
@@ -103,7 +104,7 @@ namespace UnityEngine
 					case "ru": return SystemLanguage.Russian;
 					case "de": return SystemLanguage.German;
 					case "fr": return SystemLanguage.French;
-					case "zh": return SystemLanguage.Chinese;
+					case "zh": return CultureInfo.CurrentUICulture.Parent.Name == "zh-Hant" ? SystemLanguage.ChineseTraditional : SystemLanguage.ChineseSimplified;
 					case "ko": return SystemLanguage.Korean;
 					case "ja": return SystemLanguage.Japanese;
 					default: return SystemLanguage.English;
