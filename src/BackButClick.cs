@@ -11,9 +11,8 @@ public class BackButClick : MonoBehaviour {
 	}
 	
 	void Update () {
-		// GetKey is true on every frame while Escape is held down, so Play is called again each
-		// frame for as long as the key stays pressed.
-		if (Input.GetKey(KeyCode.Escape)){
+		// GetKeyDown is true only on the frame Escape goes down, so Play is called once a press.
+		if (Input.GetKeyDown(KeyCode.Escape)){
 			// Requires a scene object named exactly "BG" with a legacy Animation that holds a clip
 			// called "CalendarOUTmain". Without it, Find returns null and this call throws.
 			GameObject.Find("BG").animation.Play("CalendarOUTmain");

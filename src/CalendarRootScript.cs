@@ -12,9 +12,8 @@ public class CalendarRootScript : MonoBehaviour
 
 	void Update()
 	{
-		// GetKey stays true on every frame the key is held, so this branch can run several times
-		// during one press.
-		if (Input.GetKey(KeyCode.Escape))
+		// GetKeyDown is true only on the frame the key goes down, so one press acts once.
+		if (Input.GetKeyDown(KeyCode.Escape))
 		{
 			if(isMainScene)
 			{

@@ -7,8 +7,8 @@ public class DayDescrBackButClick : MonoBehaviour {
 	}
 	
 	void Update () {
-		// Holding the key restarts the clip every frame until the key is released.
-		if (Input.GetKey(KeyCode.Escape))
+		// Once a press: holding the key does not restart the clip.
+		if (Input.GetKeyDown(KeyCode.Escape))
 		{
 			GameObject.Find("BG").animation.Play("DayDescrOUTmenu");
 		}

@@ -11,7 +11,7 @@ public class ExitButClick : MonoBehaviour
 		{
 				// Escape first closes the personal data panel. It exits only when the panel is
 				// shut and parked at x=-700.
-				if (Input.GetKey (KeyCode.Escape)) 
+				if (Input.GetKeyDown (KeyCode.Escape)) 
 				{
 						if (!PersonalDataButClick.opened
 								&& GameObject.Find("PanelPersonalData").transform.localPosition.x == -700)

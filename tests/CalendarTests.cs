@@ -140,7 +140,12 @@ public class CalendarTests : SceneTest
 	[Fact]
 	public void EscapeQuitsOrClosesTheNotePanel()
 	{
-		Do("hold " + Cell(new DateTime(Today.Year, Today.Month, 10)), "key Escape");
+		Do("hold " + Cell(new DateTime(Today.Year, Today.Month, 10)));
+		// Held for 30 frames, past the clip that leaves for the menu.
+		Engine.keysHeld.Add(KeyCode.Escape);
+		for (int i = 0; i < 30; i++)
+			Engine.Frame(0.02f);
+		Engine.keysHeld.Clear();
 		Assert.False(Engine.quitRequested);
 		Assert.True(CalendarRootScript.isMainScene);
 		Assert.Equal("main_scene", Engine.loadedLevel);

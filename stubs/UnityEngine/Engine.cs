@@ -176,6 +176,7 @@ namespace UnityEngine
 		static int frameCount;
 
 		public static readonly HashSet<KeyCode> keysHeld = new HashSet<KeyCode>();
+		internal static HashSet<KeyCode> keysHeldLastFrame = new HashSet<KeyCode>();
 		static double time;
 		public static bool quitRequested;
 		public static string loadedLevel;
@@ -211,6 +212,7 @@ namespace UnityEngine
 					animation.Advance(deltaTime);
 			if (frameEnded != null)
 				frameEnded(deltaTime);
+			keysHeldLastFrame = new HashSet<KeyCode>(keysHeld);
 			if (levelToLoad != null)
 				Load();
 		}

@@ -82,9 +82,12 @@ namespace UnityEngine
 
 	public static class Input
 	{
-		public static bool GetKey(KeyCode key)
+		/// <summary>
+		/// True on the frame the key goes down, not on the frames it is held after that.
+		/// </summary>
+		public static bool GetKeyDown(KeyCode key)
 		{
-			return Engine.keysHeld.Contains(key);
+			return Engine.keysHeld.Contains(key) && !Engine.keysHeldLastFrame.Contains(key);
 		}
 	}
 
