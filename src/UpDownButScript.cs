@@ -109,6 +109,9 @@ public class UpDownButScript : MonoBehaviour
 										PersonalDataLoadScript.mm = 1;
 								}
 						}
+
+						// A day past the new month's last day is held at that last day.
+						PersonalDataLoadScript.dd = System.Math.Min(PersonalDataLoadScript.dd, System.DateTime.DaysInMonth(PersonalDataLoadScript.yy, PersonalDataLoadScript.mm));
 						
 						// After a month change, a day beyond today in the current month is held at
 						// today.
@@ -144,6 +147,8 @@ public class UpDownButScript : MonoBehaviour
 										PersonalDataLoadScript.mm = System.DateTime.Now.Month;
 								}
 						}
+
+						PersonalDataLoadScript.dd = System.Math.Min(PersonalDataLoadScript.dd, System.DateTime.DaysInMonth(PersonalDataLoadScript.yy, PersonalDataLoadScript.mm));
 						
 						if (PersonalDataLoadScript.dd > System.DateTime.Now.Day)
 			      {
@@ -190,8 +195,8 @@ public class UpDownButScript : MonoBehaviour
 						}
 
 						// Here "leap" means any year divisible by 4, so 29 Feb becomes 28 in other
-						// years. Days 30 and 31 are not rechecked.
-						if (PersonalDataLoadScript.yy % 4 != 0 && PersonalDataLoadScript.dd == 29)
+						// years. Other months are the same length every year.
+						if (PersonalDataLoadScript.yy % 4 != 0 && PersonalDataLoadScript.mm == 2 && PersonalDataLoadScript.dd == 29)
 						{
 								PersonalDataLoadScript.dd = 28;
 								PersonalDataLoadScript.Day.text = PersonalDataLoadScript.dd.ToString();
@@ -205,13 +210,13 @@ public class UpDownButScript : MonoBehaviour
 				{
 						PersonalDataLoadScript.yy--;
 
-			// Never goes below 0, though the loader rejects year 0 on the next launch.
-			if (PersonalDataLoadScript.yy < 0)
+			// Never goes below 1, the first year that the loader and DaysInMonth accept.
+			if (PersonalDataLoadScript.yy < 1)
 			{
-				PersonalDataLoadScript.yy = 0;
+				PersonalDataLoadScript.yy = 1;
 			}
 
-						if (PersonalDataLoadScript.yy % 4 != 0 && PersonalDataLoadScript.dd == 29)
+						if (PersonalDataLoadScript.yy % 4 != 0 && PersonalDataLoadScript.mm == 2 && PersonalDataLoadScript.dd == 29)
 						{
 								PersonalDataLoadScript.dd = 28;
 								PersonalDataLoadScript.Day.text = PersonalDataLoadScript.dd.ToString();

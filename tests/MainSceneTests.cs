@@ -1,3 +1,4 @@
+using System;
 using UnityEngine;
 using Xunit;
 
@@ -60,6 +61,24 @@ public class MainSceneTests : SceneTest
 		Assert.Equal(new[] { "1", "1", Today.Year.ToString() }, new[] { Text("DayLabel"), Text("MonthLabel"), Text("YearLabel") });
 		Do("click ddBotBut");
 		Assert.Equal(Today.Month == 1 ? Today.Day.ToString() : "31", Text("DayLabel"));
+	}
+
+	[Fact]
+	public void MonthAndYearArrowsKeepTheDayInItsMonth()
+	{
+		int leap = Today.Year - 1 - (Today.Year - 1) % 4;
+		PlayerPrefs.SetInt("menstry", leap);
+		PlayerPrefs.SetInt("menstrm", 1);
+		PlayerPrefs.SetInt("menstrd", 31);
+		PlayerPrefs.SetInt("menstrccl", 20);
+		PlayerPrefs.SetInt("menstrdur", 4);
+		Player.Start();
+		Do("click mmBotBut", "click mmBotBut");
+		Assert.Equal(new[] { "30", "11" }, new[] { Text("DayLabel"), Text("MonthLabel") });
+		Do("click mmTopBut", "click mmTopBut", "click mmTopBut");
+		Assert.Equal(new[] { "29", "2" }, new[] { Text("DayLabel"), Text("MonthLabel") });
+		Do("click mmTopBut", "click yyBotBut");
+		Assert.Equal(new[] { "29", "3", (leap - 1).ToString() }, new[] { Text("DayLabel"), Text("MonthLabel"), Text("YearLabel") });
 	}
 
 	[Fact]
