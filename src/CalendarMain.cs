@@ -102,16 +102,15 @@ public class CalendarMain : MonoBehaviour
 	
 	private void CreateMonths()
 	{
-		// The loop below overwrites this value, so iMonth leaves this method as 1 December 2009
-		// and is not the current month.
 		iMonth = new DateTime(2000, 1, 1); // just something
 	
 			for (int i = 0; i < 12; i++)
 			{
 				iMonth = new DateTime(2009, (i + 1), 1);
 			}
+			// Only this assignment counts: the grid starts on the current month, as the header does.
+			iMonth = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
 			
-	  // The header shows the current month even though the grid is built from iMonth.
 	  HeaderLabel.text = Months[(DateTime.Now.Month - 1)] + " " + DateTime.Now.Year;
 	}
 	
@@ -119,10 +118,9 @@ public class CalendarMain : MonoBehaviour
 	{
 		curDisplay = iMonth;
 
-		// DayOfWeek counts Sunday as 0, so this start cell treats Sunday as the first column,
-		// while the label names put Monday first.
+		// DayOfWeek counts Sunday as 0, so it is shifted to put Monday in column 0 as the labels do.
 		int days = (int)curDisplay.DayOfWeek;
-		days = ((int)curDisplay.DayOfWeek);
+		days = ((int)curDisplay.DayOfWeek + 6) % 7;
 		// Walks day by day until AddDays crosses into the next month, so 28 to 31 cells get
 		// filled.
 		while (curDisplay.Month == iMonth.Month)
