@@ -119,8 +119,7 @@ public class CalendarMain : MonoBehaviour
 		curDisplay = iMonth;
 
 		// DayOfWeek counts Sunday as 0, so it is shifted to put Monday in column 0 as the labels do.
-		int days = (int)curDisplay.DayOfWeek;
-		days = ((int)curDisplay.DayOfWeek + 6) % 7;
+		int days = ((int)curDisplay.DayOfWeek + 6) % 7;
 		// Walks day by day until AddDays crosses into the next month, so 28 to 31 cells get
 		// filled.
 		while (curDisplay.Month == iMonth.Month)
