@@ -58,8 +58,7 @@ public class CalendarDayClick : MonoBehaviour {
 	}
 	
 	void Start () {
-		int key = makeKey(curYear, curMonth, curDay);
-		loadDayData(key);
+		loadDayData(makeKey(curYear, curMonth, curDay));
 	}
 	
 	void Update () {
@@ -209,8 +208,7 @@ public class CalendarDayClick : MonoBehaviour {
 	/// </summary>
 	int makeKey (int y, int m, int d)
 	{
-		int key = y * 10000 + m * 100 + d;
-		return key;
+		return y * 10000 + m * 100 + d;
 	}
 	
 	void loadDayData (int key)

@@ -53,9 +53,7 @@ public class DayDescrSaveButClick : MonoBehaviour
 	{
 		// For example, 2024, 3 and 15 give 20240315. The day and month take two digits each, so
 		// the key sorts by date.
-		int key = y * 10000 + m * 100 + d;
-
-		return key;
+		return y * 10000 + m * 100 + d;
 	}
 
 	/// <summary>

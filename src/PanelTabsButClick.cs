@@ -120,8 +120,6 @@ public class PanelTabsButClick : MonoBehaviour
 	/// </summary>
 	int makeKey (int y, int m, int d)
 	{
-		int key = y * 10000 + m * 100 + d;
-		
-		return key;
+		return y * 10000 + m * 100 + d;
 	}
 }
