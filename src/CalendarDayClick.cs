@@ -194,9 +194,9 @@ public class CalendarDayClick : MonoBehaviour {
 			for (int j = 1; j < 8; j++)
 			{
 				UILabel locLabel = GameObject.Find(i.ToString() + "_" + j.ToString()).GetComponentInChildren<UILabel>();
-				if (locLabel.color != new Color(1.0f, 1.0f, 1.0f, 1.0f))
+				if (locLabel.color != Color.white)
 				{
-					locLabel.color = new Color(1.0f, 1.0f, 1.0f, 1.0f);
+					locLabel.color = Color.white;
 				}
 			}
 		}
