@@ -56,8 +56,8 @@ public class show_note : MonoBehaviour
 		}
 		
 		GameObject.Find("l_date").GetComponent<UILabel>().text = CalendarDayClick.chosenDay+" "+CalendarDayClick.chosenDate;
-		LeanTween.moveLocalX((GameObject.Find("NotePanel")), 0, 0.3f).setEase(LeanTweenType.easeInSine);;
-		LeanTween.moveLocalX((GameObject.Find("CalendarPanel")), -500, 0.3f).setEase(LeanTweenType.easeInSine);;
+		LeanTween.moveLocalX(GameObject.Find("NotePanel"), 0, 0.3f).setEase(LeanTweenType.easeInSine);
+		LeanTween.moveLocalX(GameObject.Find("CalendarPanel"), -500, 0.3f).setEase(LeanTweenType.easeInSine);
 		CalendarRootScript.isMainScene=false;
 	}
 	
