@@ -102,14 +102,7 @@ public class CalendarMain : MonoBehaviour
 	
 	private void CreateMonths()
 	{
-		iMonth = new DateTime(2000, 1, 1); // just something
-	
-			for (int i = 0; i < 12; i++)
-			{
-				iMonth = new DateTime(2009, (i + 1), 1);
-			}
-			// Only this assignment counts: the grid starts on the current month, as the header does.
-			iMonth = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
+		iMonth = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
 			
 	  HeaderLabel.text = Months[(DateTime.Now.Month - 1)] + " " + DateTime.Now.Year;
 	}
